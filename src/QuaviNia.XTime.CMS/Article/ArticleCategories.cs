@@ -1,0 +1,9 @@
+using System;
+
+namespace QuaviNia.XTime.CMS.Article;
+
+public class ArticleCategories
+{
+    public Guid ArticleId { get; set; }
+    public Guid CategoryId { get; set; }
+}

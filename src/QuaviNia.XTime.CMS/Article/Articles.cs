@@ -1,0 +1,8 @@
+using System;
+
+namespace QuaviNia.XTime.CMS.Article;
+
+public class Articles
+{
+    public Guid Id { get; set; }
+}

@@ -1,0 +1,7 @@
+using Volo.Abp.Domain.Repositories;
+
+namespace QuaviNia.XTime.Personage.Person;
+
+public interface IPersonageCategoriesRepository : IRepository<PersonageCategories>
+{
+}

@@ -1,0 +1,8 @@
+using System;
+using Volo.Abp.Domain.Repositories;
+
+namespace QuaviNia.XTime.Personage.Person;
+
+public interface ISpecialitiesRepository : IRepository<Specialities, Guid>
+{
+}

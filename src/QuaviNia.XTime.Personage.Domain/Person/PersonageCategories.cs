@@ -1,0 +1,9 @@
+using System;
+
+namespace QuaviNia.XTime.Personage.Person;
+
+public class PersonageCategories
+{
+    public Guid PersonageId { get; set; }
+    public Guid CategoryId { get; set; }
+}

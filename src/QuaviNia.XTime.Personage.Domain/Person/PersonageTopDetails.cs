@@ -1,0 +1,8 @@
+using System;
+
+namespace QuaviNia.XTime.Personage.Person;
+
+public class PersonageTopDetails
+{
+    public Guid PersonageId { get; set; }
+}

@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace QuaviNia.XTime.Personage;
+
+public class PersonageDomainModule : AbpModule
+{
+}
