@@ -4,9 +4,11 @@ using System.Threading.Tasks;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using QuaviNia.XTime.CMS.Article;
 using QuaviNia.XTime.Personage.Article;
 using QuaviNia.XTime.Personage.EntityFrameworkCore;
 using QuaviNia.XTime.Personage.Person;
+using QuaviNia.XTime.Personage.Site;
 using Volo.Abp.Domain.Repositories;
 using Volo.Abp.Modularity;
 using Xunit;
@@ -87,6 +89,27 @@ public class PersonageRepositoryTests : IDisposable
         Assert.Equal(otherId, Assert.Single(categories).CategoryId);
         Assert.Equal(otherId, Assert.Single(articles).ArticleId);
         Assert.Equal(personageId, Assert.Single(topDetails).PersonageId);
+    }
+
+    [Fact]
+    public async Task Stores_and_lists_site_categories_and_cms_articles()
+    {
+        var categoryId = Guid.NewGuid();
+        var articleId = Guid.NewGuid();
+        var tagId = Guid.NewGuid();
+
+        var categories = await StoreAndListAsync<ICategoriesRepository, QuaviNia.XTime.Site.Site.Categories>(
+            new QuaviNia.XTime.Site.Site.Categories { Id = categoryId });
+        var articles = await StoreAndListAsync<IArticlesRepository, Articles>(new Articles { Id = articleId });
+        var articleCategories = await StoreAndListAsync<IArticleCategoriesRepository, ArticleCategories>(
+            new ArticleCategories { ArticleId = articleId, CategoryId = categoryId });
+        var articleTags = await StoreAndListAsync<IArticleTagsRepository, ArticleTags>(
+            new ArticleTags { ArticleId = articleId, TagId = tagId });
+
+        Assert.Equal(categoryId, Assert.Single(categories).Id);
+        Assert.Equal(articleId, Assert.Single(articles).Id);
+        Assert.Equal(categoryId, Assert.Single(articleCategories).CategoryId);
+        Assert.Equal(tagId, Assert.Single(articleTags).TagId);
     }
 
     [Fact]

@@ -2,9 +2,11 @@ using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp.Domain.Repositories.EntityFrameworkCore;
 using Volo.Abp.EntityFrameworkCore;
 using Volo.Abp.Modularity;
+using QuaviNia.XTime.CMS.Article;
 using QuaviNia.XTime.CMS.EntityFrameworkCore;
 using QuaviNia.XTime.Personage.Article;
 using QuaviNia.XTime.Personage.Person;
+using QuaviNia.XTime.Personage.Site;
 using QuaviNia.XTime.Site.EntityFrameworkCore;
 
 namespace QuaviNia.XTime.Personage.EntityFrameworkCore;
@@ -30,6 +32,10 @@ public class PersonageEntityFrameworkCoreModule : AbpModule
                 options.AddRepository<PersonageCategories, PersonageCategoriesRepository>();
                 options.AddRepository<PersonageArticles, PersonageArticlesRepository>();
                 options.AddRepository<PersonageTopDetails, PersonageTopDetailsRepository>();
+                options.AddRepository<QuaviNia.XTime.Site.Site.Categories, CategoriesRepository>();
+                options.AddRepository<Articles, ArticlesRepository>();
+                options.AddRepository<ArticleCategories, ArticleCategoriesRepository>();
+                options.AddRepository<ArticleTags, ArticleTagsRepository>();
             }
         });
     }
