@@ -7,7 +7,7 @@ using QuaviNia.XTime.Personage.EntityFrameworkCore;
 
 namespace QuaviNia.XTime.Personage.Article
 {
-    public static class ArticleTagsEfCoreQuerableExtensions
+    public static class ArticleTagsEfCoreQueryableExtensions
     {
         public static IQueryable<ArticleTags> IncludeDetails(this IQueryable<ArticleTags> queryable, bool include = true)
         {

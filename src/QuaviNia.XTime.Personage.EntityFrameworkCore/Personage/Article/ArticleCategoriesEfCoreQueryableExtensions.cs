@@ -3,7 +3,7 @@ using QuaviNia.XTime.CMS.Article;
 
 namespace QuaviNia.XTime.Personage.Article;
 
-public static class ArticleCategoriesEfCoreQuerableExtensions
+public static class ArticleCategoriesEfCoreQueryableExtensions
 {
     public static IQueryable<ArticleCategories> IncludeDetails(this IQueryable<ArticleCategories> queryable, bool include = true)
     {
