@@ -24,19 +24,17 @@ public class PersonageEntityFrameworkCoreModule : AbpModule
     {
         context.Services.AddAbpDbContext<PersonageDbContext>(options =>
         {
-            {
-                options.AddRepository<Specialities, SpecialitiesRepository>();
-                options.AddRepository<Personages, PersonagesRepository>();
-                options.AddRepository<PersonageInfos, PersonageInfosRepository>();
-                options.AddRepository<PersonageSpecialities, PersonageSpecialitiesRepository>();
-                options.AddRepository<PersonageCategories, PersonageCategoriesRepository>();
-                options.AddRepository<PersonageArticles, PersonageArticlesRepository>();
-                options.AddRepository<PersonageTopDetails, PersonageTopDetailsRepository>();
-                options.AddRepository<QuaviNia.XTime.Site.Site.Categories, CategoriesRepository>();
-                options.AddRepository<Articles, ArticlesRepository>();
-                options.AddRepository<ArticleCategories, ArticleCategoriesRepository>();
-                options.AddRepository<ArticleTags, ArticleTagsRepository>();
-            }
+            options.AddRepository<Specialities, SpecialitiesRepository>();
+            options.AddRepository<Personages, PersonagesRepository>();
+            options.AddRepository<PersonageInfos, PersonageInfosRepository>();
+            options.AddRepository<PersonageSpecialities, PersonageSpecialitiesRepository>();
+            options.AddRepository<PersonageCategories, PersonageCategoriesRepository>();
+            options.AddRepository<PersonageArticles, PersonageArticlesRepository>();
+            options.AddRepository<PersonageTopDetails, PersonageTopDetailsRepository>();
+            options.AddRepository<QuaviNia.XTime.Site.Site.Categories, CategoriesRepository>();
+            options.AddRepository<Articles, ArticlesRepository>();
+            options.AddRepository<ArticleCategories, ArticleCategoriesRepository>();
+            options.AddRepository<ArticleTags, ArticleTagsRepository>();
         });
     }
 
